@@ -36,6 +36,8 @@ namespace SCLR.Tests
             if (marshal == null)
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
+                // The recent files list goes to a folder of the tests, not the user's own.
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "sclr-tests"));
                 Exception startError = null;
                 Thread thread = new Thread(() =>
                 {

@@ -85,6 +85,10 @@ namespace DevExpress.XtraTreeList
         public void BestFitColumns()
         {
             view.AutoResizeColumns(ColumnHeaderAutoResizeStyle.ColumnContent);
+            foreach (ColumnHeader column in view.Columns)
+            {
+                column.Width = Math.Max(column.Width, TextRenderer.MeasureText(column.Text, view.Font).Width + 12);
+            }
         }
 
         public void BeginInit()
