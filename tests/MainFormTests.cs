@@ -24,7 +24,7 @@ namespace SCLR.Tests
         {
             TestSupport.Ui(() =>
             {
-                TestSupport.OpenLog(TestSupport.DataFile("fights.txt"));
+                TestSupport.AnswerFileDialog(TestSupport.DataFile("fights.txt"), () => TestSupport.Field<BarButtonItem>(TestSupport.Main, "btnOpen").PerformClick());
                 Assert.Equal("Kira", LogFileMgr.Instance.PlayerName);
                 var rows = FightList().Nodes.Select(n => n.GetValue("Caption") + " " + ((DateTime)n.GetValue("Start")).ToString("HH:mm:ss") + "-" + ((DateTime)n.GetValue("End")).ToString("HH:mm:ss")).ToArray();
                 Assert.Equal(new[] { "ALL FIGHTS 19:30:05-19:31:10", "Sand Raider, Kira:Khem Val 19:30:05-19:30:20", "Tusken Scout 19:31:00-19:31:10" }, rows);

@@ -108,7 +108,12 @@ namespace SCLR.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
         public static object Call(object owner, string method, params object[] args)
@@ -124,25 +129,27 @@ namespace SCLR.Tests
         }
 
         /// <summary>
-        /// Runs the action (on the UI thread, from inside Ui); the first file dialog it opens is answered with
-        /// fileName and OK.
+        /// Runs the action (on the UI thread, from inside Ui); the first file dialog it opens gets fileName typed
+        /// in and its Open or Save button clicked. The click waits half a second, until the dialog has drawn the
+        /// pictures of its folder.
         /// </summary>
         public static void AnswerFileDialog(string fileName, Action action)
         {
+            int ticks = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
             timer.Tick += delegate
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (dialog == null)
+                if (dialog == null || ++ticks < 5)
                 {
                     return;
                 }
                 timer.Stop();
                 FileDialog owner = dialog.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .Select(f => f.GetValue(dialog)).OfType<FileDialog>().First();
-                owner.FileName = fileName;
-                dialog.DialogResult = DialogResult.OK;
+                Field<Control>(owner, "fileNameComboBox").Text = fileName;
+                Field<Button>(owner, "openSaveButton").PerformClick();
             };
             timer.Start();
             try { action(); }
