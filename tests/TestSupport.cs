@@ -20,6 +20,9 @@ namespace SCLR.Tests
         private static Control marshal;
         private static MainForm mainForm;
 
+        /// <summary>The tests' own folder: their files and their recent files list.</summary>
+        private static readonly string Folder = Path.Combine(Path.GetTempPath(), "sclr-tests");
+
         public static string DataFile(string name)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", name);
@@ -27,7 +30,8 @@ namespace SCLR.Tests
 
         public static string TempFile(string extension)
         {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            Directory.CreateDirectory(Folder);
+            return Path.Combine(Folder, Guid.NewGuid().ToString("N") + extension);
         }
 
         /// <summary>Runs the action on the UI thread and hands back what it throws.</summary>
@@ -37,7 +41,7 @@ namespace SCLR.Tests
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
                 // The recent files list goes to a folder of the tests, not the user's own.
-                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "sclr-tests"));
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", Folder);
                 Exception startError = null;
                 Thread thread = new Thread(() =>
                 {

@@ -84,6 +84,105 @@ namespace SCLR.Client
       }
 
       /// <summary>
+      /// Builds one bar per group of the entries in the range that the presentation type selects,
+      /// sorted as OrderBy says, and shows them in a new chart control.
+      /// </summary>
+      private void LoadCombatLog()
+      {
+         const long DAMAGE = 836045448945501, HEAL = 836045448945500;
+         String sPlayer = LogFileMgr.Instance.PlayerName;
+         Func<Actor, bool> isPlayer = a => a.DisplayName == sPlayer;
+         Func<Actor, bool> isCompanion = a => a.DisplayName.StartsWith(sPlayer + ":");
+         Func<LogEntry, String> toTarget = x => x.Target.DisplayName;
+
+         // The defaults are those of DamageDoneByPlayer: the player's damage, one bar per ability,
+         // the sum of the amounts as its value.
+         long lEffect = DAMAGE;
+         BarButtonItem btnType = this.btnChartType1;
+         Func<LogEntry, bool> filter = x => isPlayer(x.Source);
+         Func<LogEntry, String> group = x => x.Ability.DisplayName;
+         Func<IEnumerable<LogEntry>, int> value = g => g.Sum(x => x.Result.Amount);
+         switch (this.PresentationType)
+         {
+            case ChartPresentationType.DamageDoneTo:
+               btnType = this.btnChartType4;
+               group = toTarget;
+               break;
+            case ChartPresentationType.DamageReceivedByPlayer:
+               btnType = this.btnChartType3;
+               filter = x => isPlayer(x.Target);
+               break;
+            case ChartPresentationType.DamageDoneByCompanion:
+               btnType = this.btnChartType2;
+               filter = x => isCompanion(x.Source);
+               break;
+            case ChartPresentationType.Defense:
+               btnType = this.btnChartTypeDEF;
+               filter = x => isPlayer(x.Target);
+               group = x => x.Result.Mitigation == "" ? "hit" : x.Result.Mitigation;
+               value = g => g.Count();
+               break;
+            case ChartPresentationType.DefenseType:
+               btnType = this.btnChartTypeDefType;
+               filter = x => isPlayer(x.Target);
+               group = x => x.Result.DisplayName == "" ? "none" : x.Result.DisplayName;
+               break;
+            case ChartPresentationType.HealDoneByPlayer:
+               btnType = this.btnChartType5;
+               lEffect = HEAL;
+               break;
+            case ChartPresentationType.HealDoneTo:
+               btnType = this.btnChartType8;
+               lEffect = HEAL;
+               group = toTarget;
+               break;
+            case ChartPresentationType.HealReceivedByPlayer:
+               btnType = this.btnChartType7;
+               lEffect = HEAL;
+               filter = x => isPlayer(x.Target);
+               break;
+            case ChartPresentationType.HealReceivedFromSources:
+               btnType = this.barButtonItem1;
+               lEffect = HEAL;
+               filter = x => isPlayer(x.Target);
+               group = x => x.Source.DisplayName;
+               break;
+            case ChartPresentationType.HealDoneByCompanion:
+               btnType = this.btnChartType6;
+               lEffect = HEAL;
+               filter = x => isCompanion(x.Source);
+               break;
+         }
+
+         this.lstEntries = LogFileMgr.Instance.LogEntries.Where(x => x.Timestamp >= this.RangeStart && x.Timestamp <= this.RangeEnd).ToList();
+         IEnumerable<SimpleChartStruct> bars = this.lstEntries.Where(x => x.Effect.Number == lEffect && filter(x))
+            .GroupBy(group).Select(g => new SimpleChartStruct { Name = g.Key, Value = value(g) });
+         Func<SimpleChartStruct, IComparable> key = x => x.Value;
+         if (this.OrderBy == ChartOrderBy.AbillityAsc || this.OrderBy == ChartOrderBy.AbillityDesc)
+         {
+            key = x => x.Name;
+         }
+         this.lstData = (this.OrderBy == ChartOrderBy.AbillityDesc || this.OrderBy == ChartOrderBy.ValueDesc ?
+            bars.OrderByDescending(key) : bars.OrderBy(key)).ToList();
+         this.AbsolutDmg = this.lstData.Sum(x => x.Value);
+         this.ChartCaption = btnType.Caption + ": " + this.AbsolutDmg;
+
+         Series series = new Series(this.ChartCaption);
+         foreach (SimpleChartStruct _Bar in this.lstData)
+         {
+            series.Points.Add(new SeriesPoint(_Bar.Name, _Bar.Value));
+         }
+         this.chart = new ChartControl();
+         this.chart.Dock = DockStyle.Fill;
+         this.chart.Titles.Add(new ChartTitle { Text = this.ChartCaption });
+         this.chart.Series.Add(series);
+         this.Controls.Add(this.chart);
+         // The front control is docked last, so the chart fills the space between ribbon and
+         // status bar.
+         this.chart.BringToFront();
+      }
+
+      /// <summary>
       /// Clears the data in the chart control.
       /// </summary>
       private void ClearChart()
@@ -92,10 +191,10 @@ namespace SCLR.Client
          {
             // The chart control is taken out of the form's Controls and both data lists are set to
             // null. Until data is loaded again, every export handler skips its work.
-            this.chart.Series.Clear();
-            this.chart.ClearCache();
             if (this.chart != null)
             {
+               this.chart.Series.Clear();
+               this.chart.ClearCache();
                Controls.Remove(this.chart);
             }
             this.lstData = null;
@@ -240,6 +339,21 @@ namespace SCLR.Client
          }
       }
 
+      private void btnPrintImage_ItemClick(object sender, ItemClickEventArgs e)
+      {
+         try
+         {
+            if (lstData != null && lstData.Count > 0)
+            {
+               this.chart.ShowPrintPreview();
+            }
+         }
+         catch (Exception ex)
+         {
+            FunctionMgr.Instance.LogException(ex);
+         }
+      }
+
       private void ribbonGalleryBarSort_GalleryItemClick(object sender, GalleryItemClickEventArgs e)
       {
          try
@@ -307,6 +421,46 @@ namespace SCLR.Client
          // A click on the Zoom button itself resets to 100%. Zoom in and out are only reachable
          // through the drop-down menu.
          this.btnZoomNorm_ItemClick(sender, e);
+      }
+
+      /// <summary>
+      /// The step in percent by which Zoom In and Zoom Out change the chart's size.
+      /// </summary>
+      private const int ZOOM_STEP = 25;
+
+      private void btnZoomIn_ItemClick(object sender, ItemClickEventArgs e)
+      {
+         this.ChangeZoom(z => z + ZOOM_STEP);
+      }
+
+      private void btnZoomOut_ItemClick(object sender, ItemClickEventArgs e)
+      {
+         // The drawing never shrinks below one step.
+         this.ChangeZoom(z => Math.Max(ZOOM_STEP, z - ZOOM_STEP));
+      }
+
+      private void btnZoomNorm_ItemClick(object sender, ItemClickEventArgs e)
+      {
+         this.ChangeZoom(z => 100);
+      }
+
+      /// <summary>
+      /// Sets the chart's zoom, in percent, to what pNewZoom makes of the current one.
+      /// </summary>
+      private void ChangeZoom(Func<int, int> pNewZoom)
+      {
+         try
+         {
+            // Without a chart (no log loaded yet) there is nothing to zoom.
+            if (this.chart != null)
+            {
+               this.chart.Zoom = pNewZoom(this.chart.Zoom);
+            }
+         }
+         catch (Exception ex)
+         {
+            FunctionMgr.Instance.LogException(ex);
+         }
       }
       
       private void btnChartType1_ItemClick(object sender, ItemClickEventArgs e)
