@@ -101,9 +101,6 @@ namespace SCLR.Client
                 if (RangeStart > DateTime.MinValue && RangeEnd < DateTime.MaxValue)
                 {
                     lstEntries = SCLR.Core.LogFileMgr.Instance.LogEntries.Where(e => e.Timestamp >= RangeStart && e.Timestamp <= RangeEnd).ToList();
-                    // The loop below stops one short of the end, so this blank entry is the one
-                    // element never turned into a row.
-                    lstEntries.Add(new Reader.Domain.LogEntry());
                 }
                 else
                 {
@@ -129,9 +126,8 @@ namespace SCLR.Client
                 #endregion
 
                 #region Fill In The DataTable
-                // Stops before the final element of lstEntries; in the ranged case that element is
-                // the blank placeholder added above.
-                for (int i = 0; i < lstEntries.Count - 1; i++)
+                // One row per element of lstEntries, the last one included.
+                for (int i = 0; i < lstEntries.Count; i++)
                 {
                     // Start Row
                     dTable.Rows.Add(
