@@ -132,6 +132,8 @@ namespace SCLR.Tests
         {
             WithLog(log =>
             {
+                // A reload first (a fight chosen), so the totals must still show once.
+                FunctionMgr.Instance.SelectFight(DateTime.MinValue, DateTime.MaxValue);
                 Click(log, "barButtonItem3");
                 string grouped = Rows(log);
                 Assert.Equal("Source: Kira [Total 2,940]\nAbility:  [Total 0]\nKira |  | 0\nKira |  | 0\nAbility: Force Lightning [Total 1,547]\nKira | Force Lightning | 1547\n"

@@ -153,6 +153,8 @@ namespace SCLR.Client
                 // With a group total of 12345, for example, the group row shows "[Total 12,345]"
                 // under an English culture.
                 gridGroupSummaryItem1.DisplayFormat = "[Total {0:n0}]";
+                // Each load replaces the total of the load before, so a group row shows it once.
+                this.gridView1.GroupSummary.Clear();
                 this.gridView1.GroupSummary.Add(gridGroupSummaryItem1);
 
                 gridControl1.DataSource = dTable;
