@@ -68,10 +68,21 @@ namespace DevExpress
                 yield return row;
         }
 
+        /// <summary>
+        /// A document written without compression: under Mono, PDFsharp leaves its compressed streams unfinished.
+        /// </summary>
+        private static PdfDocument NewDocument()
+        {
+            PdfDocument document = new PdfDocument();
+            document.Options.NoCompression = true;
+            document.Options.CompressContentStreams = false;
+            return document;
+        }
+
         /// <summary>Writes the rows as a text table on landscape pages, one header column width each.</summary>
         public static void WritePdf(string file, string[] header, IEnumerable<object[]> rows)
         {
-            PdfDocument document = new PdfDocument();
+            PdfDocument document = NewDocument();
             XFont font = new XFont("DejaVu Sans", 6);
             XGraphics gfx = null;
             double y = 0, width = 0;
@@ -95,15 +106,15 @@ namespace DevExpress
         /// <summary>Writes the image on one page, scaled to fit.</summary>
         public static void WritePdf(string file, Image image)
         {
-            PdfDocument document = new PdfDocument();
+            PdfDocument document = NewDocument();
             PdfPage page = document.AddPage();
             page.Orientation = PdfSharp.PageOrientation.Landscape;
-            using (MemoryStream png = new MemoryStream())
+            using (MemoryStream jpeg = new MemoryStream())
             using (XGraphics gfx = XGraphics.FromPdfPage(page))
             {
-                image.Save(png, ImageFormat.Png);
-                png.Position = 0;
-                XImage ximage = XImage.FromStream(png);
+                image.Save(jpeg, ImageFormat.Jpeg);
+                jpeg.Position = 0;
+                XImage ximage = XImage.FromStream(jpeg);
                 double scale = Math.Min((gfx.PageSize.Width - 60) / image.Width, (gfx.PageSize.Height - 60) / image.Height);
                 gfx.DrawImage(ximage, 30, 30, image.Width * scale, image.Height * scale);
             }
