@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -111,13 +110,9 @@ namespace SCLR.Client
             this.dtmEnd = DateTime.MaxValue;
 
             MruMgr.Instance.Add(pFileName);
-            List<string> recentFiles = new List<string>();
-            for (int i = 0; MruMgr.Instance.GetElementAt(i) != ""; i++)
-            {
-               recentFiles.Add(MruMgr.Instance.GetElementAt(i));
-            }
-            File.WriteAllLines(FunctionMgr.Instance.GetLocalUserAppDir("MRU.txt"), recentFiles);
             this.RefreshRecentFiles();
+            File.WriteAllLines(FunctionMgr.Instance.GetLocalUserAppDir("MRU.txt"),
+               this.btnRecentFiles.ItemLinks.Select(link => link.Item.Caption));
 
             this.fightSelector.Enable();
             this.fightSelector.Init();
