@@ -27,8 +27,9 @@ namespace SCLR.Tests
                 TestSupport.AnswerFileDialog(TestSupport.DataFile("fights.txt"), () => TestSupport.Field<BarButtonItem>(TestSupport.Main, "btnOpen").PerformClick());
                 Assert.Equal("Kira", LogFileMgr.Instance.PlayerName);
                 var rows = FightList().Nodes.Select(n => n.GetValue("Caption") + " " + ((DateTime)n.GetValue("Start")).ToString("HH:mm:ss") + "-" + ((DateTime)n.GetValue("End")).ToString("HH:mm:ss")).ToArray();
+                // The log ends with a second end marker, which changes no fight.
                 Assert.Equal(new[] { "ALL FIGHTS 19:30:05-19:31:10", "Sand Raider, Kira:Khem Val 19:30:05-19:30:20", "Tusken Scout 19:31:00-19:31:10" }, rows);
-                Assert.Equal("fights.txt: 12 entries", TestSupport.Field<BarStaticItem>(TestSupport.Main, "lblStatus").Caption);
+                Assert.Equal("fights.txt: 13 entries", TestSupport.Field<BarStaticItem>(TestSupport.Main, "lblStatus").Caption);
             });
         }
 
@@ -68,6 +69,9 @@ namespace SCLR.Tests
                 Assert.Empty(FightList().Nodes);
                 Assert.False(TestSupport.Field<FightSelector>(TestSupport.Main, "fightSelector").Enabled);
                 Assert.Empty(TestSupport.Main.OwnedForms.OfType<DetailedLog>());
+                // A fight list built with no log loaded stays empty.
+                TestSupport.Field<FightSelector>(TestSupport.Main, "fightSelector").Init();
+                Assert.Empty(FightList().Nodes);
             });
         }
 

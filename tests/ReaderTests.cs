@@ -14,7 +14,7 @@ namespace SCLR.Tests
             LogFileMgr.Instance.OpenCombatLogFile(TestSupport.DataFile("fights.txt"));
             var entries = LogFileMgr.Instance.LogEntries;
 
-            Assert.Equal(12, entries.Count);
+            Assert.Equal(13, entries.Count);
             LogEntry hit = entries[3];
             Assert.Equal(new System.DateTime(2012, 3, 17, 19, 30, 6), hit.Timestamp);
             Assert.Equal("Kira", hit.Source.DisplayName);

@@ -120,7 +120,7 @@ namespace SCLR.Client
                 dTable.Columns.Add("Ability", typeof(string));
                 dTable.Columns.Add("Action", typeof(string));
                 dTable.Columns.Add("ActionType", typeof(string));
-                dTable.Columns.Add("ActionValue", typeof(string));
+                dTable.Columns.Add("ActionValue", typeof(int));
                 dTable.Columns.Add("IsCritical", typeof(bool));
                 dTable.Columns.Add("Thread", typeof(string));
                 #endregion

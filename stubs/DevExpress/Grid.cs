@@ -323,7 +323,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (IGrouping<string, DataRow> group in rows.GroupBy(r => Text(r, groups[level])))
             {
                 string text = groups[level].FieldName + ": " + group.Key;
-                foreach (GridGroupSummaryItem item in GroupSummary)
+                // A sum needs a numeric column: a text column shows no total.
+                foreach (GridGroupSummaryItem item in GroupSummary.Where(i => Table.Columns[i.FieldName].DataType != typeof(string)))
                     text += " " + string.Format(item.DisplayFormat, group.Sum(r => Convert.ToDecimal(r[item.FieldName])));
                 Shown.Add(new ShownRow { Handle = -1 - groupRows++, Level = level, Text = text });
                 AddRows(group, groups, level + 1);

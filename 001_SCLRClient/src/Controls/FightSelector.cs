@@ -15,7 +15,7 @@ namespace SCLR.Client.Controls
     public class FightSelector : XtraUserControl
     {
         /// <summary>
-        /// Null until Init runs with a log file loaded.
+        /// Null while Init finds no log file loaded.
         /// </summary>
         private List<RangeSelectorStruct> lstRange;
 
@@ -86,7 +86,7 @@ namespace SCLR.Client.Controls
                             }
                             else if (_EffectNumber == 836045448945490)
                             {
-                                // An end marker with no start seen yet is ignored.
+                                // An end marker with no open range is ignored.
                                 if (_WIP != null)
                                 {
                                     _WIP.End = _LogEntry.Timestamp;
@@ -104,13 +104,14 @@ namespace SCLR.Client.Controls
                                     }
 
                                     // A range is kept only when its start was set. The name list
-                                    // resets only when a range is kept.
+                                    // and the open range reset only when a range is kept.
                                     if (_WIP.Start > DateTime.MinValue)
                                     {
 
                                         this.lstRange.Add(_WIP);
 
                                         _Involved = new List<string>();
+                                        _WIP = null;
                                     }
                                 }
                             }
@@ -156,10 +157,11 @@ namespace SCLR.Client.Controls
                 }
                 else
                 {
+                    this.lstRange = null;
                     this.Disable();
                 }
 
-                // lstRange stays null when no log file has been loaded, so nothing is bound.
+                // lstRange is null when no log file is loaded, so nothing is bound.
                 if (this.lstRange != null && this.lstRange.Count > 0)
                 {
                     // The combined entry runs from the first fight's start to the last fight's
