@@ -10,17 +10,17 @@ namespace SCLR.Tests
     public class CoreTests
     {
         [Fact]
-        public void MruAdd_PutsNewFirst_KeepsKnownInPlace_DropsOldest()
+        public void MruAdd_PutsNewAndKnownFirst_DropsOldest()
         {
             MruMgr mru = new MruMgr();
             mru.MaxLength = 3;
             mru.Add("a");
             mru.Add("b");
             mru.Add("a");
-            Assert.Equal(new[] { "b", "a", "" }, new[] { mru.GetElementAt(0), mru.GetElementAt(1), mru.GetElementAt(2) });
+            Assert.Equal(new[] { "a", "b", "" }, new[] { mru.GetElementAt(0), mru.GetElementAt(1), mru.GetElementAt(2) });
             mru.Add("c");
             mru.Add("d");
-            Assert.Equal(new[] { "d", "c", "b", "" }, new[] { mru.GetElementAt(0), mru.GetElementAt(1), mru.GetElementAt(2), mru.GetElementAt(3) });
+            Assert.Equal(new[] { "d", "c", "a", "" }, new[] { mru.GetElementAt(0), mru.GetElementAt(1), mru.GetElementAt(2), mru.GetElementAt(3) });
         }
 
         [Fact]
@@ -60,18 +60,24 @@ namespace SCLR.Tests
             File.WriteAllText(without, "[03/17/2012 19:30:01]", new UTF8Encoding(false));
             Assert.Equal(Encoding.UTF8, fm.GetFileEncoding(withBom));
             Assert.Equal(Encoding.Default, fm.GetFileEncoding(without));
+            File.WriteAllText(withBom, "[03/17/2012 19:30:01]", new UnicodeEncoding(true, true));
+            Assert.Equal(Encoding.BigEndianUnicode, fm.GetFileEncoding(withBom));
+            File.WriteAllText(withBom, "[03/17/2012 19:30:01]", new UTF32Encoding(true, true));
+            Assert.Equal(new UTF32Encoding(true, true), fm.GetFileEncoding(withBom));
         }
 
         [Fact]
-        public void GetFullExceptionText_ListsTheInnerException()
+        public void GetFullExceptionText_ListsEachInnerExceptionOnce()
         {
-            Exception ex = new InvalidOperationException("outer", new ArgumentException("inner"));
+            Exception ex = new InvalidOperationException("outer", new ArgumentException("inner", new FormatException("innermost")));
             string text = new FunctionMgr().GetFullExceptionText(ex);
             Assert.Contains("***** Exception Level 1 *****", text);
             Assert.Contains("Exception-Type: InvalidOperationException", text);
             Assert.Contains("Meldung: outer", text);
             Assert.Contains("\t***** Exception Level 2 *****", text);
             Assert.Contains("\tMeldung: inner", text);
+            Assert.Equal(2, text.Split(new[] { "Meldung: innermost" }, StringSplitOptions.None).Length);
+            Assert.Contains("\t\t***** Exception Level 3 *****", text);
         }
     }
 }

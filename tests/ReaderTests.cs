@@ -11,7 +11,11 @@ namespace SCLR.Tests
         [Fact]
         public void OpenCombatLogFile_ParsesEveryPartAndSkipsOtherLines()
         {
-            LogFileMgr.Instance.OpenCombatLogFile(TestSupport.DataFile("fights.txt"));
+            // The game still has the log open for writing.
+            using (new FileStream(TestSupport.DataFile("fights.txt"), FileMode.Open, FileAccess.Write, FileShare.Read))
+            {
+                LogFileMgr.Instance.OpenCombatLogFile(TestSupport.DataFile("fights.txt"));
+            }
             var entries = LogFileMgr.Instance.LogEntries;
 
             Assert.Equal(13, entries.Count);

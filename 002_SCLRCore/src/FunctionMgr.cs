@@ -189,7 +189,7 @@ namespace SCLR.Core
 
                 //Subject
                 if (pSubject.Length > 0)
-                    msg = msg + "&subject=" + pSubject;
+                    msg = msg + "&subject=" + Uri.EscapeDataString(pSubject);
 
                 //Message.
                 if (pMessage.Length > 0)
@@ -294,13 +294,10 @@ namespace SCLR.Core
                 }
             }
 
-            // for every innerexception -> repeat
-            for (Exception inner = ex.InnerException;
-                 inner != null;
-                 inner = inner.InnerException)
+            // the innerexception, which adds its own innerexceptions
+            if (ex.InnerException != null)
             {
-                exLevel++;
-                strEx += GetFullExceptionText(inner, exLevel);
+                strEx += GetFullExceptionText(ex.InnerException, exLevel + 1);
             }
             return strEx;
         }
@@ -334,7 +331,7 @@ namespace SCLR.Core
             {
                 msg = ex.ToString() + "\r\n\r\n----- Stack Trace -----\r\n\r\n" +
                       ex.StackTrace + "\r\n\r\n----- Source -----\r\n\r\n" +
-                      ex.Source + @"\r\n\r\n" +
+                      ex.Source + "\r\n\r\n" +
                       GetFullExceptionText(ex.InnerException);
             }
 
@@ -344,7 +341,7 @@ namespace SCLR.Core
                 //Additional info provided by the developer while raising exception
                 foreach (System.Collections.DictionaryEntry item in ex.Data)
                 {
-                    msg = msg + @"\r\n\r\n-----Additional Information-----\r\n\r\n" + item.Value.ToString();
+                    msg = msg + "\r\n\r\n-----Additional Information-----\r\n\r\n" + item.Value.ToString();
                 }
             }
 
@@ -469,7 +466,7 @@ namespace SCLR.Core
 
             // *** Detect byte order mark if any - otherwise assume default
             byte[] buffer = new byte[5];
-            FileStream file = new FileStream(srcFile, FileMode.Open);
+            FileStream file = new FileStream(srcFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             file.Read(buffer, 0, 5);
             file.Close();
 
@@ -478,16 +475,16 @@ namespace SCLR.Core
             {
                 return Encoding.UTF8;
             }
-                //2. Byte order mark FE FF
+                //2. UTF-16BE, byte order mark FE FF
             else if (buffer[0] == 0xfe && buffer[1] == 0xff)
             {
-                return Encoding.Unicode;
+                return Encoding.BigEndianUnicode;
             }
                 //3. UTF-32BE
             else if (buffer[0] == 0 && buffer[1] == 0
                      && buffer[2] == 0xfe && buffer[3] == 0xff)
             {
-                return Encoding.UTF32;
+                return new UTF32Encoding(true, true);
             }
                 //4. UTF-7
             else if (buffer[0] == 0x2b && buffer[1] == 0x2f && buffer[2] == 0x76)

@@ -60,13 +60,19 @@ namespace SCLR.Core
         {
             lstEntries = new List<LogEntry>();
             System.Text.Encoding enc = FunctionMgr.Instance.GetFileEncoding(pPathToLogFile);
-            FileStream fs = new FileStream(pPathToLogFile, FileMode.Open);
+            FileStream fs = new FileStream(pPathToLogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             StreamReader rdr = new StreamReader(fs, enc);
-            parser = new Parser();
-            lstEntries = (List<LogEntry>)parser.Parse(rdr);
-            sCurrentLogFile = pPathToLogFile;
-            rdr.Close();
-            fs.Close();
+            try
+            {
+                parser = new Parser();
+                lstEntries = (List<LogEntry>)parser.Parse(rdr);
+                sCurrentLogFile = pPathToLogFile;
+            }
+            finally
+            {
+                rdr.Close();
+                fs.Close();
+            }
         }
 
         public void CloseCombatLog()

@@ -88,9 +88,11 @@ namespace SCLR.Core
                     break;
                 }
             }
-            // O.K. --> element exisits already
+            // O.K. --> element exisits already, it moves to the first position
             if (isContained)
             {
+                lstMru.Remove(pFileName);
+                lstMru.Insert(0, pFileName);
                 return;
             }
 
