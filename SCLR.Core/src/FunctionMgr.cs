@@ -87,12 +87,11 @@ namespace SCLR.Core
         {
             try
             {
-                if (((_MainForm != null)))
+                if (_MainForm != null)
                 {
-                    if (((_MainForm.ribbonControl != null)) && ((theRibbonPageToActivate) != null))
+                    if (_MainForm.ribbonControl != null && theRibbonPageToActivate != null)
                     {
-                        _MainForm.ribbonControl.SelectedPage =
-                        (RibbonPage)theRibbonPageToActivate; //Page to Activate
+                        _MainForm.ribbonControl.SelectedPage = theRibbonPageToActivate; //Page to Activate
                     }
                 }
             }
@@ -200,12 +199,12 @@ namespace SCLR.Core
                     pMessage = pMessage.Replace("&", "+");
                     msg = msg + "&body=" + pMessage;
                 }
-                msg = msg.Replace('"'.ToString(), "%22");
+                msg = msg.Replace("\"", "%22");
                 msg = msg.Replace(@"\", "%5C");
 
                 //Attach file
                 if (!String.IsNullOrEmpty(pAttachedFile))
-                    msg = msg + "&Attach=" + '"'.ToString() + pAttachedFile + '"'.ToString();
+                    msg = msg + "&Attach=\"" + pAttachedFile + "\"";
 
                 //Replace the first & char with ?, which starts the query part.
                 int idx = msg.IndexOf("&");
@@ -238,7 +237,7 @@ namespace SCLR.Core
         /// <param name="ex">The <see cref="System.ApplicationException"/> instance containing the event data.</param>
         public void LogException(ApplicationException ex)
         {
-            LogException((Exception)(ex), System.Diagnostics.EventLogEntryType.Error);
+            LogException(ex, System.Diagnostics.EventLogEntryType.Error);
         }
 
         /// <summary>

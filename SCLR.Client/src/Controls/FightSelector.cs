@@ -130,7 +130,7 @@ namespace SCLR.Client.Controls
 
                                     if (_LogEntry.Target.DisplayName != LogFileMgr.Instance.PlayerName && _LogEntry.Target.DisplayName.Trim().Length > 1 && !_LogEntry.Target.DisplayName.Contains("[") && !_Involved.Contains(_LogEntry.Target.DisplayName))
                                     {
-                                        _Involved.Add((_LogEntry.Target.DisplayName));
+                                        _Involved.Add(_LogEntry.Target.DisplayName);
                                     }
                                 }
                                 else
@@ -139,7 +139,7 @@ namespace SCLR.Client.Controls
                                     // source, which changes the caption order.
                                     if (_LogEntry.Target.DisplayName.Trim().Length > 1 && !_LogEntry.Target.DisplayName.Contains("[") && !_Involved.Contains(_LogEntry.Target.DisplayName))
                                     {
-                                        _Involved.Add((_LogEntry.Target.DisplayName));
+                                        _Involved.Add(_LogEntry.Target.DisplayName);
                                     }
 
                                     if (_LogEntry.Source.DisplayName.Trim().Length > 1 && !_LogEntry.Source.DisplayName.Contains("[") && !_Involved.Contains(_LogEntry.Source.DisplayName))
