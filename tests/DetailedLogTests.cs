@@ -134,7 +134,7 @@ namespace SCLR.Tests
             {
                 // A reload first (a fight chosen), so the totals must still show once.
                 FunctionMgr.Instance.SelectFight(DateTime.MinValue, DateTime.MaxValue);
-                Click(log, "barButtonItem3");
+                Click(log, "btnLayoutSourceAbility");
                 string grouped = Rows(log);
                 Assert.Equal("Source: Kira [Total 2,940]\nAbility:  [Total 0]\nKira |  | 0\nKira |  | 0\nAbility: Force Lightning [Total 1,547]\nKira | Force Lightning | 1547\n"
                     + "Ability: Innervate [Total 1,393]\nKira | Innervate | 1393\nAbility: Safe Login [Total 0]\nKira | Safe Login | 0\n"

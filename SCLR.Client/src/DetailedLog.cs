@@ -56,10 +56,10 @@ namespace SCLR.Client
         private DevExpress.XtraBars.BarSubItem btnPopUpPredefinedLayouts;
         private DevExpress.XtraBars.BarButtonItem btnLayout2;
         private DevExpress.XtraBars.BarButtonItem btnLayout3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem2;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem btnLayoutTarget;
+        private DevExpress.XtraBars.BarButtonItem btnLayoutSourceTargetAbility;
+        private DevExpress.XtraBars.BarButtonItem btnLayoutSourceAbility;
+        private DevExpress.XtraBars.BarButtonItem btnLayoutTargetAbility;
         #endregion
         #region Constructor
         public DetailedLog()
@@ -428,10 +428,9 @@ namespace SCLR.Client
             }
         }
         /// <summary>
-        /// Handles btnLayout2 ("Target/Affected Element/Ability"), not barButtonItem1;
-        /// barButtonItem1 is wired to barButtonItem1_ItemClick_1.
+        /// Groups by Target, then Affected Element, then Ability.
         /// </summary>
-        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnLayout2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -514,9 +513,9 @@ namespace SCLR.Client
             }
         }
         /// <summary>
-        /// Handles barButtonItem1 ("Source/Target/Ability").
+        /// Groups by Source, then Target, then Ability.
         /// </summary>
-        private void barButtonItem1_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnLayoutSourceTargetAbility_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -537,7 +536,7 @@ namespace SCLR.Client
                 SCLR.Core.FunctionMgr.Instance.LogException(ex);
             }
         }
-        private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnLayoutTarget_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -557,7 +556,7 @@ namespace SCLR.Client
                 SCLR.Core.FunctionMgr.Instance.LogException(ex);
             }
         }
-        private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnLayoutSourceAbility_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -578,7 +577,7 @@ namespace SCLR.Client
                 SCLR.Core.FunctionMgr.Instance.LogException(ex);
             }
         }
-        private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnLayoutTargetAbility_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -671,8 +670,8 @@ namespace SCLR.Client
             this.btnLayout1 = new DevExpress.XtraBars.BarButtonItem();
             this.btnPopUpPredefinedLayouts = new DevExpress.XtraBars.BarSubItem();
             this.btnLayout3 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLayoutTarget = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLayoutSourceTargetAbility = new DevExpress.XtraBars.BarButtonItem();
             this.btnLayout2 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonImageCollectionLarge = new DevExpress.Utils.ImageCollection(this.components);
             this.ribbonPageCombatLog = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -685,8 +684,8 @@ namespace SCLR.Client
             this.grpExport = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.dlgSaveLayout = new System.Windows.Forms.SaveFileDialog();
             this.dlgOpenLayout = new System.Windows.Forms.OpenFileDialog();
-            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLayoutSourceAbility = new DevExpress.XtraBars.BarButtonItem();
+            this.btnLayoutTargetAbility = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonImageCollection)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonImageCollectionLarge)).BeginInit();
@@ -714,10 +713,10 @@ namespace SCLR.Client
             this.btnPopUpPredefinedLayouts,
             this.btnLayout2,
             this.btnLayout3,
-            this.barButtonItem1,
-            this.barButtonItem2,
-            this.barButtonItem3,
-            this.barButtonItem4});
+            this.btnLayoutSourceTargetAbility,
+            this.btnLayoutTarget,
+            this.btnLayoutSourceAbility,
+            this.btnLayoutTargetAbility});
             this.ribbon.LargeImages = this.ribbonImageCollectionLarge;
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             this.ribbon.MaxItemId = 30;
@@ -925,10 +924,10 @@ namespace SCLR.Client
             this.btnPopUpPredefinedLayouts.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.btnLayout1),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnLayout3),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem2),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem1),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLayoutTarget),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLayoutSourceAbility),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLayoutTargetAbility),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnLayoutSourceTargetAbility),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnLayout2)});
             this.btnPopUpPredefinedLayouts.MenuCaption = "Select a predefined layout";
             this.btnPopUpPredefinedLayouts.Name = "btnPopUpPredefinedLayouts";
@@ -947,26 +946,26 @@ namespace SCLR.Client
             this.btnLayout3.Name = "btnLayout3";
             this.btnLayout3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayout3_ItemClick);
             // 
-            // barButtonItem2
+            // btnLayoutTarget
             // 
-            this.barButtonItem2.Caption = "Target";
-            this.barButtonItem2.Id = 27;
-            this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem2_ItemClick);
+            this.btnLayoutTarget.Caption = "Target";
+            this.btnLayoutTarget.Id = 27;
+            this.btnLayoutTarget.Name = "btnLayoutTarget";
+            this.btnLayoutTarget.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayoutTarget_ItemClick);
             // 
-            // barButtonItem1
+            // btnLayoutSourceTargetAbility
             // 
-            this.barButtonItem1.Caption = "Source/Target/Ability";
-            this.barButtonItem1.Id = 26;
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick_1);
+            this.btnLayoutSourceTargetAbility.Caption = "Source/Target/Ability";
+            this.btnLayoutSourceTargetAbility.Id = 26;
+            this.btnLayoutSourceTargetAbility.Name = "btnLayoutSourceTargetAbility";
+            this.btnLayoutSourceTargetAbility.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayoutSourceTargetAbility_ItemClick);
             // 
             // btnLayout2
             // 
             this.btnLayout2.Caption = "Target/Affected Element/Ability";
             this.btnLayout2.Id = 18;
             this.btnLayout2.Name = "btnLayout2";
-            this.btnLayout2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+            this.btnLayout2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayout2_ItemClick);
             // 
             // ribbonImageCollectionLarge
             // 
@@ -1071,19 +1070,19 @@ namespace SCLR.Client
             this.dlgOpenLayout.Filter = "XML Files(*.xml)|*.xml|All files(*.*)|*.*";
             this.dlgOpenLayout.Title = "Open Log layout";
             // 
-            // barButtonItem3
+            // btnLayoutSourceAbility
             // 
-            this.barButtonItem3.Caption = "Source/Ability";
-            this.barButtonItem3.Id = 28;
-            this.barButtonItem3.Name = "barButtonItem3";
-            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
+            this.btnLayoutSourceAbility.Caption = "Source/Ability";
+            this.btnLayoutSourceAbility.Id = 28;
+            this.btnLayoutSourceAbility.Name = "btnLayoutSourceAbility";
+            this.btnLayoutSourceAbility.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayoutSourceAbility_ItemClick);
             // 
-            // barButtonItem4
+            // btnLayoutTargetAbility
             // 
-            this.barButtonItem4.Caption = "Target/Ability";
-            this.barButtonItem4.Id = 29;
-            this.barButtonItem4.Name = "barButtonItem4";
-            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.btnLayoutTargetAbility.Caption = "Target/Ability";
+            this.btnLayoutTargetAbility.Id = 29;
+            this.btnLayoutTargetAbility.Name = "btnLayoutTargetAbility";
+            this.btnLayoutTargetAbility.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnLayoutTargetAbility_ItemClick);
             // 
             // DetailedLog
             // 
