@@ -70,7 +70,7 @@ namespace SCLR.Tests
                     { "btnChartType5", "Heal done by Player: 900 | Innervate=900" },
                     { "btnChartType8", "Heal done to: 900 | Kira=500, Kira:Khem Val=400" },
                     { "btnChartType7", "Heal received: 750 | Innervate=500, Mend=250" },
-                    { "barButtonItem1", "Heal received from: 750 | Kira=500, Kira:Khem Val=250" },
+                    { "btnChartTypeHealFrom", "Heal received from: 750 | Kira=500, Kira:Khem Val=250" },
                     { "btnChartType6", "Heal done by Companion: 250 | Mend=250" },
                     { "btnChartType1", ByPlayer },
                 };

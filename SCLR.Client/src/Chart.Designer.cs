@@ -37,7 +37,7 @@ namespace SCLR.Client
       private DevExpress.XtraBars.BarButtonItem btnChartType7;
       private DevExpress.XtraBars.BarButtonItem btnChartType8;
       private System.Windows.Forms.SaveFileDialog dlgSave;
-      private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+      private DevExpress.XtraBars.BarButtonItem btnChartTypeHealFrom;
       private DevExpress.XtraBars.BarButtonItem btnChartTypeDEF;
       private DevExpress.XtraBars.BarButtonItem btnChartTypeDefType;
 
@@ -153,7 +153,7 @@ namespace SCLR.Client
          this.btnChartType5 = new DevExpress.XtraBars.BarButtonItem();
          this.btnChartType8 = new DevExpress.XtraBars.BarButtonItem();
          this.btnChartType7 = new DevExpress.XtraBars.BarButtonItem();
-         this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+         this.btnChartTypeHealFrom = new DevExpress.XtraBars.BarButtonItem();
          this.btnChartType6 = new DevExpress.XtraBars.BarButtonItem();
          this.btnChartTypeDefType = new DevExpress.XtraBars.BarButtonItem();
          this.ribbonImageCollectionLarge = new DevExpress.Utils.ImageCollection(this.components);
@@ -200,7 +200,7 @@ namespace SCLR.Client
             this.btnChartType6,
             this.btnChartType7,
             this.btnChartType8,
-            this.barButtonItem1,
+            this.btnChartTypeHealFrom,
             this.btnChartTypeDEF,
             this.btnChartTypeDefType});
          this.ribbon.LargeImages = this.ribbonImageCollectionLarge;
@@ -432,7 +432,7 @@ namespace SCLR.Client
          this.popupMenuPresentationType.ItemLinks.Add(this.btnChartType5, true);
          this.popupMenuPresentationType.ItemLinks.Add(this.btnChartType8);
          this.popupMenuPresentationType.ItemLinks.Add(this.btnChartType7);
-         this.popupMenuPresentationType.ItemLinks.Add(this.barButtonItem1);
+         this.popupMenuPresentationType.ItemLinks.Add(this.btnChartTypeHealFrom);
          this.popupMenuPresentationType.ItemLinks.Add(this.btnChartType6);
          this.popupMenuPresentationType.MenuCaption = "Select the Type of the 3D Bar Chart";
          this.popupMenuPresentationType.Name = "popupMenuPresentationType";
@@ -592,13 +592,13 @@ namespace SCLR.Client
          this.btnChartType7.SuperTip = superToolTip12;
          this.btnChartType7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnChartType7_ItemClick);
          // 
-         // barButtonItem1
+         // btnChartTypeHealFrom
          // 
-         this.barButtonItem1.Caption = "Heal received from";
-         this.barButtonItem1.Id = 26;
-         this.barButtonItem1.ImageIndex = 8;
-         this.barButtonItem1.Name = "barButtonItem1";
-         this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
+         this.btnChartTypeHealFrom.Caption = "Heal received from";
+         this.btnChartTypeHealFrom.Id = 26;
+         this.btnChartTypeHealFrom.ImageIndex = 8;
+         this.btnChartTypeHealFrom.Name = "btnChartTypeHealFrom";
+         this.btnChartTypeHealFrom.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnChartTypeHealFrom_ItemClick);
          // 
          // btnChartType6
          // 

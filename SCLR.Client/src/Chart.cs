@@ -142,7 +142,7 @@ namespace SCLR.Client
                filter = x => isPlayer(x.Target);
                break;
             case ChartPresentationType.HealReceivedFromSources:
-               btnType = this.barButtonItem1;
+               btnType = this.btnChartTypeHealFrom;
                lEffect = HEAL;
                filter = x => isPlayer(x.Target);
                group = x => x.Source.DisplayName;
@@ -575,7 +575,7 @@ namespace SCLR.Client
       /// This is the "Heal received from" menu item. It follows the same clear, set type, reload
       /// order as the numbered type buttons.
       /// </summary>
-      private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+      private void btnChartTypeHealFrom_ItemClick(object sender, ItemClickEventArgs e)
       {
          try
          {
