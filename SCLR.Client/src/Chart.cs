@@ -41,7 +41,6 @@ namespace SCLR.Client
       }
       private DateTime dtmStart = DateTime.MinValue;
       private DateTime dtmEnd = DateTime.MaxValue;
-      private int AbsolutDmg;
 
       /// <summary>
       /// contains combat log information for the chart. 
@@ -164,8 +163,7 @@ namespace SCLR.Client
          }
          this.lstData = (this.OrderBy == ChartOrderBy.AbillityDesc || this.OrderBy == ChartOrderBy.ValueDesc ?
             bars.OrderByDescending(key) : bars.OrderBy(key)).ToList();
-         this.AbsolutDmg = this.lstData.Sum(x => x.Value);
-         this.ChartCaption = btnType.Caption + ": " + this.AbsolutDmg;
+         this.ChartCaption = btnType.Caption + ": " + this.lstData.Sum(x => x.Value);
 
          Series series = new Series(this.ChartCaption);
          foreach (SimpleChartStruct _Bar in this.lstData)
